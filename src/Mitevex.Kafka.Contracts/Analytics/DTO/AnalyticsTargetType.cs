@@ -1,0 +1,10 @@
+using System.Text.Json.Serialization;
+
+namespace Mitevex.Kafka.Contracts.Analytics.DTO;
+
+[JsonConverter(typeof(JsonStringEnumConverter))]
+public enum AnalyticsTargetType
+{
+    Camera,
+    File
+}

@@ -1,0 +1,9 @@
+namespace Mitevex.Kafka.Contracts.ResourceStateManagement.Enums;
+
+public enum AcquireResultCode
+{
+    Ok,
+    LowerPriority,
+    ResourceBusy,
+    FeatureDisabled
+}

@@ -1,0 +1,3 @@
+namespace Mitevex.Kafka.Contracts.Entities.Events;
+
+public sealed record CameraLayoutUpdatedEvent : CameraLayoutEvent;
