@@ -34,6 +34,13 @@ public abstract record ScheduleAssignmentEvent
 }
 
 /// <summary>
+/// O recurso ganhou um novo responsável (atribuição nova ou atualizada) — o subsistema
+/// correspondente deve iniciar o trabalho para o <see cref="ScheduleAssignmentEvent.Key"/>
+/// sob o <see cref="ScheduleAssignmentEvent.Owner"/> informado.
+/// </summary>
+public sealed record ScheduleAssignmentUpsertedEvent : ScheduleAssignmentEvent;
+
+/// <summary>
 /// O agendamento deste recurso deixou de ter responsável (ninguém com vaga, ou
 /// o próprio agendamento foi removido/renomeado) — o subsistema correspondente
 /// deve parar o trabalho que estava fazendo para o <see cref="ScheduleAssignmentEvent.Key"/>.
