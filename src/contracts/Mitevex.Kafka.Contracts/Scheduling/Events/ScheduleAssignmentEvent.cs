@@ -1,8 +1,8 @@
 namespace Mitevex.Kafka.Contracts.Scheduling.Events;
 
 /// <summary>
-/// Evento de domínio (Fase 12) sobre uma mudança de responsável por um recurso
-/// de agendamento — a "mudança de posse" do §3.5/D10. Consumido (Fase 12, passo 7)
+/// Evento de domínio sobre uma mudança de responsável por um recurso
+/// de agendamento — a "mudança de posse". Consumido
 /// pelo host de cada subsistema para iniciar/parar o trabalho correspondente
 /// nele mesmo; o agendador nunca chama esses subsistemas diretamente.
 /// </summary>
@@ -25,7 +25,7 @@ public abstract record ScheduleAssignmentEvent
     public required string Owner { get; init; }
 
     /// <summary>
-    /// Token de fencing do D9 — este evento representa a escrita que produziu
+    /// Token de fencing — este evento representa a escrita que produziu
     /// esta versão, não uma versão anterior atrasada.
     /// </summary>
     public required long Version { get; init; }
@@ -44,7 +44,7 @@ public sealed record ScheduleAssignmentUpsertedEvent : ScheduleAssignmentEvent;
 /// O agendamento deste recurso deixou de ter responsável (ninguém com vaga, ou
 /// o próprio agendamento foi removido/renomeado) — o subsistema correspondente
 /// deve parar o trabalho que estava fazendo para o <see cref="ScheduleAssignmentEvent.Key"/>.
-/// Fase 13: o host do subsistema é quem reage a estes eventos e controla o
+/// O host do subsistema é quem reage a estes eventos e controla o
 /// próprio subsistema — o agendador já parou de gravar antes de publicar.
 /// </summary>
 public sealed record ScheduleAssignmentRemovedEvent : ScheduleAssignmentEvent;

@@ -43,7 +43,7 @@ public sealed record ExtractArchiveItemCommand
     /// </summary>
     public required string BucketName { get; init; }
 
-    /// <summary>Chave do objeto no bucket. Formato final definido no contrato, Fase 10.</summary>
+    /// <summary>Chave do objeto no bucket. Formato final definido no contrato.</summary>
     public required string ObjectName { get; init; }
 
     /// <summary>

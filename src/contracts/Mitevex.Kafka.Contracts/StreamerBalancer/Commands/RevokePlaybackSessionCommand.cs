@@ -1,7 +1,7 @@
 namespace Mitevex.Kafka.Contracts.StreamerBalancer.Commands;
 
 /// <summary>
-/// Comando de controle positivo (Fase 10Z): se chegar antes do token expirar,
+/// Comando de controle positivo: se chegar antes do token expirar,
 /// a sessão é encerrada imediatamente, antes do TTL. Tokens em si seguem sendo
 /// revogados por TTL curto mais verificação de proprietário + status — este
 /// comando existe para o caso de alguém parar de assistir a tempo.
