@@ -4,9 +4,9 @@ namespace Mitevex.Kafka.Contracts.StreamerBalancer.Commands;
 
 /// <summary>
 /// Comando assíncrono (Client → Streamer, tópico
-/// <c>tesseract.streaming.archives.commands</c>) para extrair um clipe de um stream gravado,
+/// <c>sb.archive-extraction.requests</c>) para extrair um clipe de um stream gravado,
 /// salvar o resultado em S3 (MinIO) e responder com o resultado via
-/// <c>ArchiveItemExtractedEvent</c> no tópico <c>tesseract.streaming.archives.events</c>
+/// <c>ArchiveItemExtractedEvent</c> no tópico <c>sb.archive-extraction.status</c>
 /// (ver <c>Events/ArchiveItemExtractedEvent.cs</c>).
 ///
 /// Estes comandos/eventos de extração de arquivo são trocados por tópicos distintos
@@ -33,7 +33,7 @@ public sealed record ExtractArchiveItemCommand
     /// <summary>Início do gravado desejado. Sempre presente (clipe ou frame único).</summary>
     public required DateTimeOffset StartTime { get; init; }
 
-    /// <summary>Fim do gravado desejado. Ignorado quando <see cref="Type"/> for <c>Frame</c>.</summary>
+    /// <summary>Fim do gravado desejado. Ignorado quando <see cref="Type"/> for <c>Snapshot</c>.</summary>
     public DateTimeOffset? EndTime { get; init; }
 
     /// <summary>

@@ -4,7 +4,7 @@ using Mitevex.Kafka.Contracts.StreamerBalancer.Enums;
 namespace Mitevex.Kafka.Contracts.StreamerBalancer.Events;
 
 /// <summary>
-/// Event publicado pelo Streamer em <c>tesseract.streaming.archives.events</c>
+/// Event publicado pelo Streamer em <c>sb.archive-extraction.status</c>
 /// quando o resultado de um <see cref="Commands.ExtractArchiveItemCommand"/>
 /// fica disponível. Cobre tanto o caminho síncrono quanto o assíncrono (S3/MinIO).
 ///
